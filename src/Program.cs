@@ -13,7 +13,7 @@ namespace GeoTest
             {
                 try
                 {
-                    GeoCoordinateWatcher watcher = new GeoCoordinateWatcher();
+                    using GeoCoordinateWatcher watcher = new GeoCoordinateWatcher();
                     // With false, no permission prompt is shown; the result is ignored, and an
                     // unknown Location is handled below.
                     watcher.TryStart(false, TimeSpan.FromMilliseconds(5000));

@@ -15,7 +15,7 @@ namespace System.Device.Location
         public T Location;
     }
 
-    public class GeoCoordinateWatcher
+    public class GeoCoordinateWatcher : IDisposable
     {
         public GeoPosition<GeoCoordinate> Position = new GeoPosition<GeoCoordinate> { Location = new GeoCoordinate() };
 
@@ -31,6 +31,11 @@ namespace System.Device.Location
             coord.Longitude = double.Parse(parts[1], CultureInfo.InvariantCulture);
             coord.IsUnknown = false;
             return true;
+        }
+
+        // The stand-in holds no device, so there is nothing to stop or release.
+        public void Dispose()
+        {
         }
     }
 }
